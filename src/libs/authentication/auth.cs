@@ -1,0 +1,113 @@
+using NetShop.libs.database;
+using NetShop.libs.encrypt;
+using NetShop.models;
+using System;
+using System.IO;
+
+namespace NetShop.libs.authentication
+{
+    class auth
+    {
+        private string sessionDir;
+        private string projectDirectory = Directory.GetParent(Environment.CurrentDirectory).Parent.FullName + "\\sessions\\";
+        private int timeExpired = 28800;
+        private aesOperation encryptor = new aesOperation();
+
+        public auth(string sessionDir)
+        {
+            this.sessionDir = sessionDir;
+        }
+
+        public static auth getInstance(string target)
+        {
+            return new auth(target + ".sess");
+        }
+
+        private void saveSession(string username, string password)
+        {
+            int timeStamp = (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+            
+
+            string data = username + "&" +password + "&" + timeStamp;
+
+            string encryptData = encryptor.EncryptString(data);
+            File.WriteAllText(projectDirectory + sessionDir, encryptData);
+        }
+
+        private string[] getDataSession()
+        {
+            string[] data = { "" };
+
+            try
+            {
+                string textSession = encryptor.DecryptString(File.ReadAllText(projectDirectory + sessionDir));
+                data = textSession.Split('&');
+            }
+            catch (Exception)
+            {
+                data[0] = "false";
+            }
+
+
+            
+            return data;
+        }
+
+        private bool checkDB(string username, string password)
+        {
+            bool status = false;
+            if (sessionDir == "admin.sess")
+            {
+                status = admin.instance.checkExist(username, md5.Hash(password));
+            }
+
+            if (sessionDir == "user.sess")
+            {
+                status = user.instance.checkExist(username, md5.Hash(password));
+            }
+            return status;
+        }
+
+        public bool checkLogin()
+        {
+            if(!File.Exists(projectDirectory + sessionDir))
+            {
+                return false;
+            }
+
+            int unixTimestamp = (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+            string[] data = getDataSession();
+
+
+            if (data[0] == "false" && data.Length == 1)
+            {
+                return false;
+            }
+            if (checkDB(data[0], data[1]))
+            {
+                if(unixTimestamp - int.Parse(data[2]) <= timeExpired)
+                return true;
+            }
+            return false;
+        }
+
+        public bool attempt(string username, string password)
+        {
+            if (checkDB(username, password))
+            {
+                saveSession(username, password);
+                return true;
+            }
+            return false;
+        }
+
+        public void removeSession()
+        {
+            if (File.Exists(projectDirectory + sessionDir))
+            {
+                File.Delete(projectDirectory + sessionDir);
+            }
+        }
+
+    }
+}
