@@ -13,5 +13,15 @@ namespace NetShop.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=localhost")]
+        public string netshopConnectionString {
+            get {
+                return ((string)(this["netshopConnectionString"]));
+            }
+        }
     }
 }

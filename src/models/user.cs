@@ -19,7 +19,7 @@ namespace NetShop.models
         }
         public bool checkExistUsername(string username)
         {
-            dynamic rows = select("*").where("username = " + "'" + escape(username) + "'").get();
+            dynamic rows = ((dynamic)select("*")).where("username = " + "'" + escape(username) + "'").get();
             try
             {
                 rows[0]["username"].GetType();
@@ -32,7 +32,7 @@ namespace NetShop.models
         }
         public bool checkExist(string username, string password)
         {
-            dynamic rows = select("*").where("username = '" + escape(username) + "' and password = '" + escape(password) + "'").get();
+            dynamic rows = ((dynamic)select("*")).where("username = '" + escape(username) + "' and password = '" + escape(password) + "'").get();
             try
             {
                 rows[0]["username"].GetType();
@@ -45,7 +45,7 @@ namespace NetShop.models
         }
         public bool create(string username, string password)
         {
-            return insert("username,password", "'" + escape(username) + "','" + escape(password) + "'").execute();
+            return ((dynamic)insert("username,password", "'" + escape(username) + "','" + escape(password) + "'")).execute();
         }
     }
 }

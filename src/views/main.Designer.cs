@@ -36,7 +36,7 @@ namespace NetShop.views
             // 
             // pictureBox1
             // 
-            this.pictureBox1.ImageLocation = "D:\\code\\c#\\NetShop\\NetShop\\assets\\images\\logo.png";
+            this.pictureBox1.ImageLocation = "../../assets/images/logo.png";
             this.pictureBox1.InitialImage = ((System.Drawing.Image)(resources.GetObject("pictureBox1.InitialImage")));
             this.pictureBox1.Location = new System.Drawing.Point(164, 12);
             this.pictureBox1.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);

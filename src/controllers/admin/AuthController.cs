@@ -13,7 +13,7 @@ namespace NetShop.controllers.admin
         }
         public static bool login(string username, string password)
         {
-            bool check = admin.instance.checkExist(username, md5.Hash(password));
+            bool check = models.admin.instance.checkExist(username, md5.Hash(password));
             if (check)
             {
                 auth.getInstance("admin").attempt(username, password);

@@ -14,16 +14,16 @@ namespace NetShop.controllers.user
             if (password.Length == 0) return "Bạn chưa nhập mật khẩu !";
             if (repassword.Length == 0) return "Bạn chưa nhập lại mật khẩu !";
 
-            if (user.instance.checkExistUsername(username)) return "Tên tài khoản người dùng đã tồn tại !";
+            if (models.user.instance.checkExistUsername(username)) return "Tên tài khoản người dùng đã tồn tại !";
 
-            user.instance.create(username, libs.encrypt.md5.Hash(password));
+            models.user.instance.create(username, libs.encrypt.md5.Hash(password));
 
             return "Đăng ký thành công !";
         }
 
         public static bool login(string username, string password)
         {
-            if(user.instance.checkExist(username, libs.encrypt.md5.Hash(password)))
+            if(models.user.instance.checkExist(username, libs.encrypt.md5.Hash(password)))
             {
                 auth.getInstance("user").attempt(username, password);
                 return true;

@@ -7,7 +7,7 @@ namespace NetShop.libs.database
 {
     class modelBase
     {
-        private SqlConnection connection = new SqlConnection("Data Source=.\\SQLEXPRESS;AttachDbFilename=D:\\code\\c#\\NetShop\\database\\netshop.mdf;Integrated Security=True;Connect Timeout=30;User Instance=True");
+        private SqlConnection connection = new SqlConnection(Properties.Settings.Default.netshopConnectionString);
 
         protected string table;
         private string queryTemp;
