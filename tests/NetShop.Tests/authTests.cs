@@ -3,6 +3,7 @@ using NetShop.libs.authentication;
 using NetShop.libs.encrypt;
 using NUnit.Framework;
 using System;
+using System.Data.SqlClient;
 using System.IO;
 
 namespace NetShop.Tests
@@ -70,9 +71,31 @@ namespace NetShop.Tests
         {
             AuthController.register("hoa", "secret", "secret");
             int eightHoursAgo = (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds - 28800 - 60;
-            File.WriteAllText("../../sessions/user.sess", new aesOperation().EncryptString("hoa&secret&" + eightHoursAgo));
+            File.WriteAllText("../../sessions/user.sess", new aesOperation().EncryptString("hoa&" + md5.Hash("secret") + "&" + eightHoursAgo));
 
             Assert.IsFalse(auth.getInstance("user").checkLogin());
+        }
+
+        [Test]
+        public void theSessionKeepsANameWithAnAmpersandAndNoPassword()
+        {
+            AuthController.register("an&binh", "secret", "secret");
+
+            Assert.IsTrue(AuthController.login("an&binh", "secret"));
+            Assert.IsTrue(auth.getInstance("user").checkLogin());
+            StringAssert.DoesNotContain("secret", new aesOperation().DecryptString(File.ReadAllText("../../sessions/user.sess")));
+        }
+
+        [Test]
+        public void aQueryReadsEveryRowAndAFailedOneFreesTheConnection()
+        {
+            for (int i = 0; i < 101; i++) models.user.instance.create("row" + i, "x");
+            models.user.instance.select("*");
+            Assert.Greater(models.user.instance.get().Length, 100);
+
+            models.user.instance.select("no_such_column");
+            Assert.Throws<SqlException>(() => models.user.instance.get());
+            Assert.IsTrue(models.user.instance.checkExistUsername("row0"));
         }
     }
 }

@@ -3,6 +3,7 @@ using NetShop.libs.encrypt;
 using NetShop.models;
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace NetShop.libs.authentication
 {
@@ -41,7 +42,8 @@ namespace NetShop.libs.authentication
             try
             {
                 string textSession = encryptor.DecryptString(File.ReadAllText(projectDirectory + sessionDir));
-                data = textSession.Split('&');
+                Match fields = Regex.Match(textSession, "^(.*)&([^&]*)&([^&]*)$");
+                data = new string[] { fields.Groups[1].Value, fields.Groups[2].Value, fields.Groups[3].Value };
             }
             catch (Exception)
             {
@@ -58,12 +60,12 @@ namespace NetShop.libs.authentication
             bool status = false;
             if (sessionDir == "admin.sess")
             {
-                status = admin.instance.checkExist(username, md5.Hash(password));
+                status = admin.instance.checkExist(username, password);
             }
 
             if (sessionDir == "user.sess")
             {
-                status = user.instance.checkExist(username, md5.Hash(password));
+                status = user.instance.checkExist(username, password);
             }
             return status;
         }
@@ -93,6 +95,7 @@ namespace NetShop.libs.authentication
 
         public bool attempt(string username, string password)
         {
+            password = md5.Hash(password);
             if (checkDB(username, password))
             {
                 saveSession(username, password);

@@ -23,6 +23,7 @@ namespace NetShop.libs.database
             int count = 0;
             while (reader.Read())
             {
+                if (count == result.Length) Array.Resize(ref result, count * 2);
                 result[count] = new Dictionary<string, object>();
                 for (int i = 0;i < reader.FieldCount;i++)
                 {
@@ -89,11 +90,17 @@ namespace NetShop.libs.database
         public Dictionary<string, object>[] get()
         {
             this.connection.Open();
-            SqlCommand command = this.command(this.queryTemp);
-            SqlDataReader reader = command.ExecuteReader();
-            Dictionary<string, object>[] result = this.saveData(reader);
-
-            this.connection.Close();
+            Dictionary<string, object>[] result;
+            try
+            {
+                SqlCommand command = this.command(this.queryTemp);
+                SqlDataReader reader = command.ExecuteReader();
+                result = this.saveData(reader);
+            }
+            finally
+            {
+                this.connection.Close();
+            }
 
             return result;
         }
