@@ -9,14 +9,14 @@ namespace NetShop.libs.authentication
 {
     class auth
     {
-        private string sessionDir;
-        private string projectDirectory = Directory.GetParent(Environment.CurrentDirectory).Parent.FullName + "\\sessions\\";
+        private string sessionFile;
+        private string sessionsDirectory = Directory.GetParent(Environment.CurrentDirectory).Parent.FullName + "\\sessions\\";
         private int timeExpired = 28800;
         private aesOperation encryptor = new aesOperation();
 
-        public auth(string sessionDir)
+        public auth(string sessionFile)
         {
-            this.sessionDir = sessionDir;
+            this.sessionFile = sessionFile;
         }
 
         public static auth getInstance(string target)
@@ -32,7 +32,7 @@ namespace NetShop.libs.authentication
             string data = username + "&" +password + "&" + timeStamp;
 
             string encryptData = encryptor.EncryptString(data);
-            File.WriteAllText(projectDirectory + sessionDir, encryptData);
+            File.WriteAllText(sessionsDirectory + sessionFile, encryptData);
         }
 
         private string[] getDataSession()
@@ -41,7 +41,7 @@ namespace NetShop.libs.authentication
 
             try
             {
-                string textSession = encryptor.DecryptString(File.ReadAllText(projectDirectory + sessionDir));
+                string textSession = encryptor.DecryptString(File.ReadAllText(sessionsDirectory + sessionFile));
                 Match fields = Regex.Match(textSession, "^(.*)&([^&]*)&([^&]*)$");
                 data = new string[] { fields.Groups[1].Value, fields.Groups[2].Value, fields.Groups[3].Value };
             }
@@ -58,12 +58,12 @@ namespace NetShop.libs.authentication
         private bool checkDB(string username, string password)
         {
             bool status = false;
-            if (sessionDir == "admin.sess")
+            if (sessionFile == "admin.sess")
             {
                 status = admin.instance.checkExist(username, password);
             }
 
-            if (sessionDir == "user.sess")
+            if (sessionFile == "user.sess")
             {
                 status = user.instance.checkExist(username, password);
             }
@@ -72,7 +72,7 @@ namespace NetShop.libs.authentication
 
         public bool checkLogin()
         {
-            if(!File.Exists(projectDirectory + sessionDir))
+            if(!File.Exists(sessionsDirectory + sessionFile))
             {
                 return false;
             }
@@ -106,9 +106,9 @@ namespace NetShop.libs.authentication
 
         public void removeSession()
         {
-            if (File.Exists(projectDirectory + sessionDir))
+            if (File.Exists(sessionsDirectory + sessionFile))
             {
-                File.Delete(projectDirectory + sessionDir);
+                File.Delete(sessionsDirectory + sessionFile);
             }
         }
 
