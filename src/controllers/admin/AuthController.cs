@@ -13,8 +13,7 @@ namespace NetShop.controllers.admin
         }
         public static bool login(string username, string password)
         {
-            bool check = models.admin.instance.checkExist(username, md5.Hash(password));
-            if (check)
+            if (models.admin.instance.checkExist(username, md5.Hash(password)))
             {
                 auth.getInstance("admin").attempt(username, password);
                 return true;

@@ -27,7 +27,7 @@ namespace NetShop.libs.database
                 result[count] = new Dictionary<string, object>();
                 for (int i = 0;i < reader.FieldCount;i++)
                 {
-                    string fieldName = reader.GetName(i).ToString();
+                    string fieldName = reader.GetName(i);
                     result[count].Add(fieldName, reader[fieldName]);
                 }
                 count++;
